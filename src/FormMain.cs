@@ -258,7 +258,7 @@ namespace VisualMischpultTreiber
             foreach (string item in arrayTemp)
             {
 
-                flag = Globals.Setting.ChangeAssignmentPotiByExeName(item,0);
+                flag |= Globals.Setting.ChangeAssignmentPotiByExeName(item,0);
 
             }
             if (flag)

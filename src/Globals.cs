@@ -100,6 +100,7 @@ namespace VisualMischpultTreiber
 
         public static void TrySerialConnEnabled()
         {
+            SerialPort.PortName = Setting.COMport;
             try { SerialPort.Open(); }
             catch
             {
@@ -129,7 +130,6 @@ namespace VisualMischpultTreiber
                 return;
             }
             // Stops retrying once the port is open.
-            aTimer.AutoReset = false;
             aTimer.Stop();
             formMain.RedNotifyIcon(true);
         }
