@@ -66,10 +66,7 @@ namespace VisualMischpultTreiber.Tests
 
         private static IEnumerable<int> Saved()
         {
-            ClassSetting saved = new ClassSetting();
-            Assert.True(saved.SettingLoad());
-            File.Delete(saved.Filname);
-            return saved.SavedExePropertyList.Select(exe => exe.AssignmentPoti);
+            return TestProgram.Saved().SavedExePropertyList.Select(exe => exe.AssignmentPoti);
         }
     }
 }

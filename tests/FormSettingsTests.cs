@@ -36,9 +36,7 @@ namespace VisualMischpultTreiber.Tests
             Assert.Equal(6, TestProgram.Knobs(form).Count);
             // The port could not be opened, so the tray icon has turned red.
             Assert.Equal(Color.Red.ToArgb(), TestProgram.Field<NotifyIcon>(form, "NotifyIconMain").Icon.ToBitmap().GetPixel(8, 8).ToArgb());
-            ClassSetting saved = new ClassSetting();
-            Assert.True(saved.SettingLoad());
-            File.Delete(saved.Filname);
+            ClassSetting saved = TestProgram.Saved();
             Assert.Equal(6, saved.Poticount);
             Assert.Equal("COM9", saved.COMport);
             run.DeleteValue(Product, false);

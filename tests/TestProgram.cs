@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
@@ -26,6 +27,17 @@ namespace VisualMischpultTreiber.Tests
             Globals.formMain = new FormMain();
             Globals.formMain.Show();
             return Globals.formMain;
+        }
+
+        /// <summary>
+        /// Reads back the settings file that the program saved, and removes it.
+        /// </summary>
+        public static ClassSetting Saved()
+        {
+            ClassSetting saved = new ClassSetting();
+            Assert.True(saved.SettingLoad());
+            File.Delete(saved.Filname);
+            return saved;
         }
 
         public static T Field<T>(object owner, string name)
