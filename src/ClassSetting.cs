@@ -110,8 +110,11 @@ namespace VisualMischpultTreiber
                 return false;
             }
 
-            var retFlag = (ClassSetting)xs.Deserialize(xr);
-            xr.Close();
+            ClassSetting retFlag;
+            // A corrupt or empty file returns false as well, and the file is closed either way.
+            try { retFlag = (ClassSetting)xs.Deserialize(xr); }
+            catch { return false; }
+            finally { xr.Close(); }
 
             // The fields are copied one by one because this instance cannot be swapped for the
             // deserialized one.

@@ -14,6 +14,9 @@ namespace VisualMischpultTreiber.Tests
             File.Delete(setting.Filname);
 
             Assert.False(setting.SettingLoad());
+            // An empty file cannot be read either.
+            File.WriteAllText(setting.Filname, "");
+            Assert.False(setting.SettingLoad());
             Assert.Equal("COM7", setting.COMport);
             Assert.Equal(3, setting.Poticount);
 
