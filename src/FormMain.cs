@@ -299,13 +299,13 @@ namespace VisualMischpultTreiber
         {
             if(normal)
             {
-                // The icon files are looked up relative to the current working directory, not the
-                // executable's folder.
-                NotifyIconMain.Icon = new Icon("icon_Mixer.ico");
+                // The icon files are looked up in the program's folder, whatever the current
+                // working directory.
+                NotifyIconMain.Icon = new Icon(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "icon_Mixer.ico"));
             }
             else
             {
-                NotifyIconMain.Icon = new Icon("icon_Mixer_red.ico");
+                NotifyIconMain.Icon = new Icon(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "icon_Mixer_red.ico"));
             }
         }
 

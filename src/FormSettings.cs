@@ -29,11 +29,14 @@ namespace VisualMischpultTreiber
             // is left to TrySerialConnEnabled below.
             Globals.SerialPort.Close();
 
-            // TryParse writes 0 into Poticount when the text is not a number. After the message
-            // the count is therefore 0, and that value is also saved.
-            if (!int.TryParse(textBoxCountMixer.Text, out Globals.Setting.Poticount))
+            // A count that is not a number is reported, and the previous count is kept.
+            if (!int.TryParse(textBoxCountMixer.Text, out int count))
             {
                 MessageBox.Show(@"Bitte in dem Feld ""Anzahl der Regler"" nur Zahlen eingeben");
+            }
+            else
+            {
+                Globals.Setting.Poticount = count;
             }
             // Empty combo text keeps the previous port.
             if(ComboBoxComPort.Text.Length>0)

@@ -26,7 +26,11 @@ namespace VisualMischpultTreiber.Tests
             FormMain form = TestProgram.Start(4);
             File.Delete(Globals.Setting.Filname);
 
+            // Started from another folder, the program still finds its tray icons.
+            string folder = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Path.GetTempPath());
             int boxes = Apply(form, "6", "COM9", true);
+            Directory.SetCurrentDirectory(folder);
 
             Assert.Equal(1, boxes);
             Assert.Equal(6, Globals.Setting.Poticount);
@@ -50,14 +54,14 @@ namespace VisualMischpultTreiber.Tests
             FormMain form = TestProgram.Start(4);
 
             int boxes = Apply(form, "six", "", false);
-            File.Delete(Globals.Setting.Filname);
 
-            // The count's message, then the connection failure's.
+            // The count's message, then the connection failure's; the previous count stays.
             Assert.Equal(2, boxes);
-            Assert.Equal(0, Globals.Setting.Poticount);
+            Assert.Equal(4, Globals.Setting.Poticount);
+            Assert.Equal(4, TestProgram.Saved().Poticount);
             Assert.Equal("COM1", Globals.Setting.COMport);
             Assert.Null(run.GetValue(Product));
-            Assert.Empty(TestProgram.Knobs(form));
+            Assert.Equal(4, TestProgram.Knobs(form).Count);
         }
 
         /// <summary>
