@@ -26,12 +26,17 @@ namespace VisualMischpultTreiber
         public Channel(ref AudioSessionControl2 _sessionControl)
         {
             SessionControl = _sessionControl;
-            var app = System.Diagnostics.Process.GetProcessById((int)SessionControl.GetProcessID);
+            System.Diagnostics.Process app;
+            // A session can outlive its process. Such a channel gets no icon path, so Load leaves
+            // it out.
+            try { app = System.Diagnostics.Process.GetProcessById((int)SessionControl.GetProcessID); }
+            catch { programIcon = ""; return; }
             programName = app.ProcessName;
             // Reading another process's image path can fail when rights are missing. An empty
             // string then stands for "no icon path".
             try { programIcon= NativeMethods.GetMainModuleFileName(app); }
             catch{ programIcon = ""; }
+            app.Dispose();
 
         }
         ~Channel()
