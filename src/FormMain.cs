@@ -126,6 +126,12 @@ namespace VisualMischpultTreiber
 
         public void RefreshShownPotis()
         {
+            // Clear does not dispose the image lists of the sliders it removes, so they are
+            // disposed here.
+            foreach (UserControlPoti old in FlowLayoutPanelPotis.Controls)
+            {
+                old.listViewPotiProgramms.SmallImageList.Dispose();
+            }
             FlowLayoutPanelPotis.Controls.Clear();
 
             // Slider IDs are 1-based and slider i shows programs with AssignmentPoti i + 1. With
@@ -141,7 +147,7 @@ namespace VisualMischpultTreiber
                 foreach (ExePropertys exe in Globals.Setting.SavedExePropertyList)
                 {
                     // ExtractAssociatedIcon throws for an empty or missing path. Such a program is
-                    // then left off the slider entirely, not just shown without an icon.
+                    // then shown without an icon, so it can still be seen and reassigned.
                     try {
                         if (exe.AssignmentPoti == i + 1)
                         {
@@ -154,7 +160,10 @@ namespace VisualMischpultTreiber
                         }
                     }
                     catch
-                    { }
+                    {
+                        if (exe.AssignmentPoti == i + 1)
+                            potiTemp.listViewPotiProgramms.Items.Add(exe.Name);
+                    }
                 }
 
                 FlowLayoutPanelPotis.Controls.Add(potiTemp);
@@ -167,7 +176,9 @@ namespace VisualMischpultTreiber
         {
             ListViewProgramCollection.BeginUpdate();
 
-            // A new image list on each refresh keeps old icons from piling up.
+            // The old image list is disposed and a new one made on each refresh, which keeps old
+            // icons from piling up.
+            ListViewProgramCollection.SmallImageList.Dispose();
             ListViewProgramCollection.SmallImageList = new ImageList();
             ListViewProgramCollection.Clear();
 
@@ -187,7 +198,11 @@ namespace VisualMischpultTreiber
                     }     
                 }
                 catch
-                { }
+                {
+                    // Without an icon the program is still listed, so it can be seen and reassigned.
+                    if (exe.AssignmentPoti == 0)
+                        ListViewProgramCollection.Items.Add(exe.Name);
+                }
 
             }
             ListViewProgramCollection.EndUpdate();

@@ -26,7 +26,7 @@ namespace VisualMischpultTreiber.Tests
             Assert.Equal(new[] { "player" }, TestProgram.Names(knobs[0].listViewPotiProgramms));
             Assert.Empty(TestProgram.Names(knobs[1].listViewPotiProgramms));
             Assert.Equal(new[] { "browser" }, TestProgram.Names(knobs[2].listViewPotiProgramms));
-            Assert.Equal(new[] { "chat" }, TestProgram.Names(TestProgram.Find<ListView>(form, "ListViewProgramCollection")));
+            Assert.Equal(new[] { "chat", "noicon" }, TestProgram.Names(TestProgram.Find<ListView>(form, "ListViewProgramCollection")));
         }
 
         [Fact]
