@@ -7,7 +7,7 @@ namespace VisualMischpultTreiber
 {
     /// <summary>
     /// Saved and loaded whole by XmlSerializer, so the public fields and the parameterless
-    /// constructor decide the file format. Filname has only a getter and filename is private, so
+    /// constructor decide the file format. Filename has only a getter and filename is private, so
     /// neither is written.
     /// </summary>
     public class ClassSetting
@@ -32,7 +32,7 @@ namespace VisualMischpultTreiber
         /// settings.xml always lies next to the executable.
         /// </summary>
         private readonly string filename = System.Windows.Forms.Application.StartupPath + @"\settings.xml";
-        public string Filname { get => filename; }
+        public string Filename { get => filename; }
 
         public string COMport = "COM1";
         public int Poticount = 4;
@@ -110,17 +110,17 @@ namespace VisualMischpultTreiber
                 return false;
             }
 
-            ClassSetting retFlag;
+            ClassSetting loaded;
             // A corrupt or empty file returns false as well, and the file is closed either way.
-            try { retFlag = (ClassSetting)xs.Deserialize(xr); }
+            try { loaded = (ClassSetting)xs.Deserialize(xr); }
             catch { return false; }
             finally { xr.Close(); }
 
             // The fields are copied one by one because this instance cannot be swapped for the
             // deserialized one.
-            COMport = retFlag.COMport;
-            Poticount = retFlag.Poticount;
-            SavedExePropertyList = retFlag.SavedExePropertyList;
+            COMport = loaded.COMport;
+            Poticount = loaded.Poticount;
+            SavedExePropertyList = loaded.SavedExePropertyList;
 
             return true;
 
@@ -166,7 +166,7 @@ namespace VisualMischpultTreiber
         /// </summary>
         /// <param name="name"></param>
         /// <returns></returns>
-        private ExePropertys FindPotibyName(string name)
+        private ExePropertys FindExeByName(string name)
         {
             // Never returns null. When no name matches, a fresh entry with AssignmentPoti -1 is
             // returned, and it is not added to the list.

@@ -24,11 +24,11 @@ namespace VisualMischpultTreiber
             AssignmentPoti = -1;
         }
 
-        public ExePropertys(string _Name = "", string _IconPath = "", int _AssigmentPoti = -1)
+        public ExePropertys(string _Name = "", string _IconPath = "", int _AssignmentPoti = -1)
         {
             Name = _Name;
             IconPath = _IconPath;
-            AssignmentPoti = _AssigmentPoti;
+            AssignmentPoti = _AssignmentPoti;
         }
 
         public int AssignmentPoti

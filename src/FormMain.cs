@@ -222,14 +222,14 @@ namespace VisualMischpultTreiber
                 case MouseButtons.Left:
                     if (ListViewProgramCollection.SelectedItems.Count != 0)
                     {
-                        List<string> retFlag = new List<string>();
+                        List<string> names = new List<string>();
                         foreach (ListViewItem item in ListViewProgramCollection.SelectedItems)
                         {
-                            retFlag.Add(item.Text);
+                            names.Add(item.Text);
                         }
                         // The drag carries program names as List<string>, and drop targets accept
                         // only that type.
-                        ListViewProgramCollection.DoDragDrop(retFlag, DragDropEffects.Copy);
+                        ListViewProgramCollection.DoDragDrop(names, DragDropEffects.Copy);
                     }
 
 
@@ -268,9 +268,9 @@ namespace VisualMischpultTreiber
 
             // Dropping onto the program list assigns the programs to 0, which is the unassigned
             // list.
-            List<string> arrayTemp = new List<string>((List<string>)e.Data.GetData(typeof(List<string>)));
+            List<string> names = new List<string>((List<string>)e.Data.GetData(typeof(List<string>)));
             bool flag = false;
-            foreach (string item in arrayTemp)
+            foreach (string item in names)
             {
 
                 flag |= Globals.Setting.ChangeAssignmentPotiByExeName(item,0);

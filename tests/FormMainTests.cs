@@ -37,7 +37,7 @@ namespace VisualMischpultTreiber.Tests
                 new ExePropertys("browser", Icon, 0),
                 new ExePropertys("chat", Icon, 0));
             ListView programs = TestProgram.Find<ListView>(form, "ListViewProgramCollection");
-            File.Delete(Globals.Setting.Filname);
+            File.Delete(Globals.Setting.Filename);
 
             Drop(TestProgram.Knobs(form)[1].listViewPotiProgramms, "player", "browser");
             Assert.Equal(new[] { "browser", "player" }, TestProgram.Names(TestProgram.Knobs(form)[1].listViewPotiProgramms));
@@ -50,9 +50,9 @@ namespace VisualMischpultTreiber.Tests
             Assert.Equal(new[] { "chat", "player" }, TestProgram.Names(programs));
             Assert.Equal(new[] { 0, 2, 0 }, Saved());
 
-            File.Delete(Globals.Setting.Filname);
+            File.Delete(Globals.Setting.Filename);
             Drop(TestProgram.Knobs(form)[1].listViewPotiProgramms, "browser");
-            Assert.False(File.Exists(Globals.Setting.Filname));
+            Assert.False(File.Exists(Globals.Setting.Filename));
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace VisualMischpultTreiber.Tests
             RegistryKey run = Registry.CurrentUser.CreateSubKey(RunKey);
             run.DeleteValue(Product, false);
             FormMain form = TestProgram.Start(4);
-            File.Delete(Globals.Setting.Filname);
+            File.Delete(Globals.Setting.Filename);
 
             // Started from another folder, the program still finds its tray icons.
             string folder = Directory.GetCurrentDirectory();

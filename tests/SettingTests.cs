@@ -11,11 +11,11 @@ namespace VisualMischpultTreiber.Tests
         public void SettingsFileKeepsPortCountAndAssignments()
         {
             ClassSetting setting = new ClassSetting { COMport = "COM7", Poticount = 3 };
-            File.Delete(setting.Filname);
+            File.Delete(setting.Filename);
 
             Assert.False(setting.SettingLoad());
             // An empty file cannot be read either.
-            File.WriteAllText(setting.Filname, "");
+            File.WriteAllText(setting.Filename, "");
             Assert.False(setting.SettingLoad());
             Assert.Equal("COM7", setting.COMport);
             Assert.Equal(3, setting.Poticount);
@@ -26,7 +26,7 @@ namespace VisualMischpultTreiber.Tests
 
             ClassSetting loaded = new ClassSetting();
             Assert.True(loaded.SettingLoad());
-            File.Delete(setting.Filname);
+            File.Delete(setting.Filename);
             Assert.Equal("COM7", loaded.COMport);
             Assert.Equal(3, loaded.Poticount);
             Assert.Equal(new[] { "player:2", "browser:0" }, loaded.SavedExePropertyList.Select(exe => exe.Name + ":" + exe.AssignmentPoti));

@@ -36,7 +36,7 @@ namespace VisualMischpultTreiber.Tests
         {
             ClassSetting saved = new ClassSetting();
             Assert.True(saved.SettingLoad());
-            File.Delete(saved.Filname);
+            File.Delete(saved.Filename);
             return saved;
         }
 
