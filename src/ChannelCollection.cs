@@ -18,27 +18,27 @@ namespace VisualMischpultTreiber
         //die getter
         public List<ExePropertys> Exepropertys   {
             get {
-                List<ExePropertys> temp = new List<ExePropertys>();
-                foreach (Channel i in Channels)
+                List<ExePropertys> exes = new List<ExePropertys>();
+                foreach (Channel channel in Channels)
                 {
-                    temp.Add(new ExePropertys(i.ProgramName, i.ProgramIcon, 0));
+                    exes.Add(new ExePropertys(channel.ProgramName, channel.ProgramIcon, 0));
                 }
-                return temp;
+                return exes;
             }
         }
 
 
         private List<Channel> ChannelByName(string name)
         {
-            List<Channel> temp = new List<Channel>();
-            foreach (Channel i in Channels)
+            List<Channel> found = new List<Channel>();
+            foreach (Channel channel in Channels)
             {
-                if (i.ProgramName == name)
+                if (channel.ProgramName == name)
                 {
-                    temp.Add(i);
+                    found.Add(channel);
                 }
             }
-            return temp;
+            return found;
         }
 
         /// <summary>
@@ -58,32 +58,32 @@ namespace VisualMischpultTreiber
                 for (int j = 0; j < Sessions.Count; j++)
                 {
                     AudioSessionControl2 session = Sessions[j];
-                    Channel temp = new Channel(ref session);
+                    Channel channel = new Channel(ref session);
                     // Sessions with an empty icon value are left out.
-                    if (temp.ProgramIcon != "") Channels.Add(temp);
+                    if (channel.ProgramIcon != "") Channels.Add(channel);
                 }
             }
         }
 
         public void SetVolume(string program, float volume)
         {
-            List<Channel> temp = ChannelByName(program);
-            if (temp.Count > 0)
+            List<Channel> channels = ChannelByName(program);
+            if (channels.Count > 0)
             {
-                foreach (Channel i in temp)
+                foreach (Channel channel in channels)
                 {
-                    i.Volume = volume;
+                    channel.Volume = volume;
                 }
             }
         }
 
         public float GetVolume(string program)
         {
-            List<Channel> temp = ChannelByName(program);
-            if (temp.Count > 0)
+            List<Channel> channels = ChannelByName(program);
+            if (channels.Count > 0)
             {
                 // With several matching sessions, the first one's value is reported.
-                return temp[0].Volume;
+                return channels[0].Volume;
             }
             // An unknown program reads as volume 0.
             return 0;
@@ -91,22 +91,22 @@ namespace VisualMischpultTreiber
 
         public void SetMute(string program,bool mute)
         {
-            List<Channel> temp = ChannelByName(program);
-            if (temp.Count > 0)
+            List<Channel> channels = ChannelByName(program);
+            if (channels.Count > 0)
             {
-                foreach (Channel i in temp)
+                foreach (Channel channel in channels)
                 {
-                    i.Mute = mute;
+                    channel.Mute = mute;
                 }
             }
         }
 
         public bool GetMute(string program)
         {
-            List<Channel> temp = ChannelByName(program);
-            if (temp.Count > 0)
+            List<Channel> channels = ChannelByName(program);
+            if (channels.Count > 0)
             {
-                return temp[0].Mute;
+                return channels[0].Mute;
             }
             // An unknown program reads as muted.
             return true;

@@ -139,10 +139,10 @@ namespace VisualMischpultTreiber
             for (int i = 0; i < Globals.Setting.Poticount; i++)
             {
 
-                UserControlPoti potiTemp = new UserControlPoti();
-                potiTemp.listViewPotiProgramms.SmallImageList = new ImageList();
-                potiTemp.LabelPotiID.Text = (i + 1).ToString();
-                potiTemp.ID = i + 1;
+                UserControlPoti poti = new UserControlPoti();
+                poti.listViewPotiProgramms.SmallImageList = new ImageList();
+                poti.LabelPotiID.Text = (i + 1).ToString();
+                poti.ID = i + 1;
 
                 foreach (ExePropertys exe in Globals.Setting.SavedExePropertyList)
                 {
@@ -151,22 +151,22 @@ namespace VisualMischpultTreiber
                     try {
                         if (exe.AssignmentPoti == i + 1)
                         {
-                            Icon iconTemp = Icon.ExtractAssociatedIcon(exe.IconPath);
-                            potiTemp.listViewPotiProgramms.SmallImageList.Images.Add(iconTemp);
+                            Icon icon = Icon.ExtractAssociatedIcon(exe.IconPath);
+                            poti.listViewPotiProgramms.SmallImageList.Images.Add(icon);
                             // The item uses the index of the image just added, which keeps items
                             // and images paired.
-                            potiTemp.listViewPotiProgramms.Items.Add(exe.Name, potiTemp.listViewPotiProgramms.SmallImageList.Images.Count - 1);
+                            poti.listViewPotiProgramms.Items.Add(exe.Name, poti.listViewPotiProgramms.SmallImageList.Images.Count - 1);
 
                         }
                     }
                     catch
                     {
                         if (exe.AssignmentPoti == i + 1)
-                            potiTemp.listViewPotiProgramms.Items.Add(exe.Name);
+                            poti.listViewPotiProgramms.Items.Add(exe.Name);
                     }
                 }
 
-                FlowLayoutPanelPotis.Controls.Add(potiTemp);
+                FlowLayoutPanelPotis.Controls.Add(poti);
 
             }
         }
@@ -192,8 +192,8 @@ namespace VisualMischpultTreiber
                     if (exe.AssignmentPoti == 0)
                     {
 
-                        Icon iconTemp = Icon.ExtractAssociatedIcon(exe.IconPath);
-                        ListViewProgramCollection.SmallImageList.Images.Add(iconTemp);
+                        Icon icon = Icon.ExtractAssociatedIcon(exe.IconPath);
+                        ListViewProgramCollection.SmallImageList.Images.Add(icon);
                         ListViewProgramCollection.Items.Add(exe.Name, ListViewProgramCollection.SmallImageList.Images.Count - 1);
                     }     
                 }
@@ -249,8 +249,8 @@ namespace VisualMischpultTreiber
             // Accepts only the List<string> payload produced by MouseDown above.
             if (e.Data.GetDataPresent(typeof(List<string>)))
             {
-                List<string> temp = new List<string>((List<string>)e.Data.GetData(typeof(List<string>)));
-                if (temp.Count != 0)
+                List<string> names = new List<string>((List<string>)e.Data.GetData(typeof(List<string>)));
+                if (names.Count != 0)
                     e.Effect = DragDropEffects.Copy;
             }
             else

@@ -20,7 +20,7 @@ namespace VisualMischpultTreiber
 
         public static FormMain formMain;
 
-        private static System.Timers.Timer aTimer;
+        private static System.Timers.Timer retryTimer;
 
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace VisualMischpultTreiber
             catch
             {
                 // Starts periodic retries; a failed open is reported once, not on every retry.
-                aTimer.Enabled = true;
+                retryTimer.Enabled = true;
                 System.Windows.Forms.MessageBox.Show("Die Verbindung konnte nicht aufgebaut werden\nEs wird aber weiterhin versucht die Verbindung aufzubauen.");
                 formMain.RedNotifyIcon(false);
             }
@@ -113,9 +113,9 @@ namespace VisualMischpultTreiber
 
         public static void InitSerialTimer()
         {
-            aTimer = new System.Timers.Timer(2000);
-            aTimer.Elapsed += new System.Timers.ElapsedEventHandler(TrySerialConn);
-            aTimer.AutoReset = true;
+            retryTimer = new System.Timers.Timer(2000);
+            retryTimer.Elapsed += new System.Timers.ElapsedEventHandler(TrySerialConn);
+            retryTimer.AutoReset = true;
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace VisualMischpultTreiber
                 return;
             }
             // Stops retrying once the port is open.
-            aTimer.Stop();
+            retryTimer.Stop();
             formMain.RedNotifyIcon(true);
         }
     }

@@ -20,8 +20,8 @@ namespace VisualMischpultTreiber
             Application.SetCompatibleTextRenderingDefault(false);
 
             // Named mutex keeps a single instance. It is held until the message loop ends.
-            Mutex mutex = new Mutex(true, Application.ProductName, out bool New);
-            if (New)
+            Mutex mutex = new Mutex(true, Application.ProductName, out bool createdNew);
+            if (createdNew)
             {
 
                 Globals.channelCollection.Load();

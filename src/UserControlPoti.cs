@@ -35,23 +35,23 @@ namespace VisualMischpultTreiber
             
             if (listViewPotiProgramms.SelectedItems.Count == 0) return;
 
-            List<string> temp = new List<string>();
+            List<string> names = new List<string>();
             
-            foreach (ListViewItem i in listViewPotiProgramms.SelectedItems)
+            foreach (ListViewItem item in listViewPotiProgramms.SelectedItems)
             {
-                temp.Add(i.Text);
+                names.Add(item.Text);
             }
             
-            listViewPotiProgramms.DoDragDrop(temp, DragDropEffects.Copy);
+            listViewPotiProgramms.DoDragDrop(names, DragDropEffects.Copy);
         }
 
         private void ListViewPotiProgramms_DragEnter(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(typeof(List<string>)))
             {
-                List<string> temp = new List<string>((List<string>)e.Data.GetData(typeof(List<string>)));
+                List<string> names = new List<string>((List<string>)e.Data.GetData(typeof(List<string>)));
                 // An empty list leaves the effect at its default, so the drop is refused.
-                if (temp.Count != 0)
+                if (names.Count != 0)
                     e.Effect = DragDropEffects.Copy;
             }
             else
@@ -60,14 +60,14 @@ namespace VisualMischpultTreiber
 
         private void ListViewPotiProgramms_DragDrop(object sender, DragEventArgs e)
         {
-            List<string> temp = new List<string>((List<string>)e.Data.GetData(typeof(List<string>)));
+            List<string> names = new List<string>((List<string>)e.Data.GetData(typeof(List<string>)));
 
             bool refresh = false;
-            foreach (var i in temp)
+            foreach (var name in names)
             {
                 // All names are reassigned before anything is refreshed. The UI refresh and the
                 // save happen once, and only if at least one assignment changed.
-                refresh |= Globals.Setting.ChangeAssignmentPotiByExeName(i, ID);
+                refresh |= Globals.Setting.ChangeAssignmentPotiByExeName(name, ID);
             }
             if (refresh)
             {
