@@ -249,7 +249,7 @@ namespace VisualMischpultTreiber
             // Accepts only the List<string> payload produced by MouseDown above.
             if (e.Data.GetDataPresent(typeof(List<string>)))
             {
-                List<string> names = new List<string>((List<string>)e.Data.GetData(typeof(List<string>)));
+                List<string> names = (List<string>)e.Data.GetData(typeof(List<string>));
                 if (names.Count != 0)
                     e.Effect = DragDropEffects.Copy;
             }
@@ -268,7 +268,7 @@ namespace VisualMischpultTreiber
 
             // Dropping onto the program list assigns the programs to 0, which is the unassigned
             // list.
-            List<string> names = new List<string>((List<string>)e.Data.GetData(typeof(List<string>)));
+            List<string> names = (List<string>)e.Data.GetData(typeof(List<string>));
             bool flag = false;
             foreach (string item in names)
             {

@@ -74,7 +74,7 @@ namespace VisualMischpultTreiber
                     // Maps a 0..1023 reading to a volume and shifts it down a little so the low
                     // end reaches zero. For example, 0 gives -0.01 (clamped to 0), 512 gives about
                     // 0.496, and 1023 gives 1.0.
-                    float vol = ((float)value / 1023.0F) * 1.01f - 0.01f;
+                    float vol = (value / 1023.0F) * 1.01f - 0.01f;
                     if (vol > 1) vol = 1;
                     else if (vol < 0) vol = 0;
 
@@ -93,9 +93,8 @@ namespace VisualMischpultTreiber
                     }
                 }
             }
-            SerialInput = "";
             // Keeps only the unterminated tail so it is completed by the next read.
-            SerialInput += msgs[msgs.Length - 1];
+            SerialInput = msgs[msgs.Length - 1];
         }
 
         public static void TrySerialConnEnabled()

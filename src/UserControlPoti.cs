@@ -23,8 +23,7 @@ namespace VisualMischpultTreiber
         /// </summary>
         private void ListViewPotiProgramms_MouseDown(object sender, MouseEventArgs e)
         {
-            MouseButtons mousebutton = e.Button;
-            switch (mousebutton)
+            switch (e.Button)
             {
                 case MouseButtons.Left:
                     break;
@@ -49,7 +48,7 @@ namespace VisualMischpultTreiber
         {
             if (e.Data.GetDataPresent(typeof(List<string>)))
             {
-                List<string> names = new List<string>((List<string>)e.Data.GetData(typeof(List<string>)));
+                List<string> names = (List<string>)e.Data.GetData(typeof(List<string>));
                 // An empty list leaves the effect at its default, so the drop is refused.
                 if (names.Count != 0)
                     e.Effect = DragDropEffects.Copy;
@@ -60,7 +59,7 @@ namespace VisualMischpultTreiber
 
         private void ListViewPotiProgramms_DragDrop(object sender, DragEventArgs e)
         {
-            List<string> names = new List<string>((List<string>)e.Data.GetData(typeof(List<string>)));
+            List<string> names = (List<string>)e.Data.GetData(typeof(List<string>));
 
             bool refresh = false;
             foreach (var name in names)
