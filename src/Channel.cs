@@ -10,13 +10,13 @@ namespace VisualMischpultTreiber
     class Channel
     {
 
-        // Pfad zum Icon vom Exe wird in ProgramIcon gespeichert
+        // Pfad zum Icon vom Exe wird in IconPath gespeichert
         // sollten die Rechte nicht aus reichen wird als Path einfach ein "" saved
 
         private string programName;
         public string ProgramName { get => programName; }
-        private string programIcon;
-        public string ProgramIcon { get => programIcon; }
+        private string iconPath;
+        public string IconPath { get => iconPath; }
 
         
 
@@ -30,12 +30,12 @@ namespace VisualMischpultTreiber
             // A session can outlive its process. Such a channel gets no icon path, so Load leaves
             // it out.
             try { app = System.Diagnostics.Process.GetProcessById((int)SessionControl.GetProcessID); }
-            catch { programIcon = ""; return; }
+            catch { iconPath = ""; return; }
             programName = app.ProcessName;
             // Reading another process's image path can fail when rights are missing. An empty
             // string then stands for "no icon path".
-            try { programIcon= NativeMethods.GetMainModuleFileName(app); }
-            catch{ programIcon = ""; }
+            try { iconPath= NativeMethods.GetMainModuleFileName(app); }
+            catch{ iconPath = ""; }
             app.Dispose();
 
         }

@@ -21,7 +21,7 @@ namespace VisualMischpultTreiber
                 List<ExePropertys> exes = new List<ExePropertys>();
                 foreach (Channel channel in Channels)
                 {
-                    exes.Add(new ExePropertys(channel.ProgramName, channel.ProgramIcon, 0));
+                    exes.Add(new ExePropertys(channel.ProgramName, channel.IconPath, 0));
                 }
                 return exes;
             }
@@ -60,7 +60,7 @@ namespace VisualMischpultTreiber
                     AudioSessionControl2 session = Sessions[j];
                     Channel channel = new Channel(ref session);
                     // Sessions with an empty icon value are left out.
-                    if (channel.ProgramIcon != "") Channels.Add(channel);
+                    if (channel.IconPath != "") Channels.Add(channel);
                 }
             }
         }

@@ -62,9 +62,9 @@ namespace VisualMischpultTreiber
             foreach (var item in newitems)
             {
                 bool flagtwin = false;
-                foreach (var exepropstemp in list)
+                foreach (var existing in list)
                 {
-                    if (item.Name == exepropstemp.Name)
+                    if (item.Name == existing.Name)
                     {
                         flagtwin = true;
                         break;

@@ -16,7 +16,7 @@ namespace VisualMischpultTreiber
         /// Opens the current user's Run key for writing and keeps it open while the form lives.
         /// Autostart is the value named after ProductName.
         /// </summary>
-        RegistryKey rkApp = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+        RegistryKey runKey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
 
         public FormSettings()
         {
@@ -51,7 +51,7 @@ namespace VisualMischpultTreiber
             {
                 case CheckState.Checked:
                     {
-                        rkApp.SetValue(System.Windows.Forms.Application.ProductName, System.Windows.Forms.Application.ExecutablePath);
+                        runKey.SetValue(System.Windows.Forms.Application.ProductName, System.Windows.Forms.Application.ExecutablePath);
                         break;
                     }
                 case CheckState.Unchecked:
@@ -60,7 +60,7 @@ namespace VisualMischpultTreiber
                         {
                             // DeleteValue throws when the value is absent, so ignoring that makes
                             // unchecking repeatable.
-                            rkApp.DeleteValue(System.Windows.Forms.Application.ProductName);
+                            runKey.DeleteValue(System.Windows.Forms.Application.ProductName);
                         }
                         catch{}
                         break;
@@ -88,7 +88,7 @@ namespace VisualMischpultTreiber
             //einmal die anzahl der Regler holen
             this.textBoxCountMixer.Text = Globals.Setting.Poticount.ToString();
             // The checkbox reflects the registry, not settings.xml.
-            if (rkApp.GetValue(System.Windows.Forms.Application.ProductName) == null)
+            if (runKey.GetValue(System.Windows.Forms.Application.ProductName) == null)
                 checkBoxAutostart.CheckState = CheckState.Unchecked;
             else
                 checkBoxAutostart.CheckState = CheckState.Checked;
